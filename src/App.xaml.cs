@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace XamCalcManager
+{
+    public partial class App : Application
+    {
+    }
+}
