@@ -73,8 +73,7 @@ namespace XamCalcManager
         int len=5;
         private void btnDisp_Click(object sender, RoutedEventArgs e)
         {
-            String k = "50.00";
-            double testd = Convert.ToDouble(k);
+            double testd = Convert.ToDouble("50.00");
             // Each click adds five batches, or 40 rows. The first click covers i = 5 to 9 and
             // leaves len at 15.
             for (; i < len; i++)
